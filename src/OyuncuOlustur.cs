@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class OyuncuOlustur : MonoBehaviour {
+	
+	public GameObject[] araclar;
+	
+	int secilenAraba;
+
+	void Start () {
+	    OyuncuOlusturV ();
+	}
+
+	void OyuncuOlusturV (){
+		secilenAraba = PlayerPrefs.GetInt ("Arac");
+		GameObject car =  Instantiate (araclar[secilenAraba], transform.position, transform.rotation) as GameObject;
+	}	
+}
