@@ -200,9 +200,7 @@ public class AracKontrol : MonoBehaviour {
                if(Input.GetTouch(i).phase == TouchPhase.Began)
                {
                   secilenKamera += 1;
-                  // The index wraps when it reaches Length-1, so it cycles from 0 to Length-2.
-                  // With three cameras it goes 0, 1, 0.
-                  if(secilenKamera == kameralar.Length-1)
+                  if(secilenKamera == kameralar.Length)
                   {
                     secilenKamera = 0;
                   }

@@ -16,9 +16,9 @@ void OnGUI ()
 
 void FixedUpdate()
 {
-   // Each physics step disables the player's CarControllerV2, hides "Menüler" and stops time. The
+   // Each physics step disables the player's AracKontrol, hides "Menüler" and stops time. The
    // player must have that component.
-   player.GetComponent<CarControllerV2>().enabled = false;
+   player.GetComponent<AracKontrol>().enabled = false;
         if(GameObject.Find("Menüler"))
         {
             GameObject.Find("Menüler").gameObject.SetActive(false);

@@ -120,7 +120,10 @@ public class LevelTablo : MonoBehaviour {
 			secilenLevel();
 		}
 		
-		GUI.Button(new Rect(ortPosButon+butonBoyut*2+50, butonBoyut+25, butonBoyut, butonBoyut), levelsResim[6], GUIStyle.none);
+		if(GUI.Button(new Rect(ortPosButon+butonBoyut*2+50, butonBoyut+25, butonBoyut, butonBoyut), levelsResim[6], GUIStyle.none) && levelsAktiflik[6]) {
+			levelSec = 6;
+			secilenLevel();
+		}
 
         GUI.EndGroup ();
 	}
