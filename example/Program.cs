@@ -2,6 +2,7 @@
 // commands typed on standard input, one a line (see README.md), and prints what happens.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -146,9 +147,9 @@ public static class Program
         return v == null ? "null" : v.ToString();
     }
 
-    static System.Collections.Generic.KeyValuePair<string, Action> Sahne(string ad, Action kur)
+    static KeyValuePair<string, Action> Sahne(string ad, Action kur)
     {
-        return new System.Collections.Generic.KeyValuePair<string, Action>(ad, kur);
+        return new KeyValuePair<string, Action>(ad, kur);
     }
 
     static Texture2D Doku(string ad)
