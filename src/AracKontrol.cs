@@ -1,8 +1,8 @@
 using UnityEngine;
 
+[AddComponentMenu("torvoMex/AracKontrol")]
 public class AracKontrol : MonoBehaviour {
 
-    [AddComponentMenu("torvoMex/AracKontrol")]
     public WheelCollider Wheel_FL;
     public WheelCollider Wheel_FR;
     public WheelCollider Wheel_RL;
@@ -34,6 +34,9 @@ public class AracKontrol : MonoBehaviour {
     public AudioClip kornaSes;
     public GameObject[] kameralar;
     private int secilenKamera;
+    private int gazParmak = -1;
+    private int frenParmak = -1;
+    private int kornaParmak = -1;
     private bool vitesIG = true;
     public PauseMenu pauseMenuScript;
     public HataMenu hataMenuScript;
@@ -117,10 +120,11 @@ public class AracKontrol : MonoBehaviour {
         for (int i = 0; i < Input.touchCount; ++i)
         {
 
-            if (gaz.HitTest (Input.GetTouch (i).position) )
+            if (gaz.HitTest (Input.GetTouch (i).position) || Input.GetTouch (i).fingerId == gazParmak)
             {
-              
-               // Only a held-still touch ramps the throttle, by 0.1 per frame toward 1 or -1
+               gazParmak = Input.GetTouch (i).fingerId;
+               // The finger that touched the throttle keeps it until it lifts, on the button or
+               // off it. Held still, it ramps the throttle by 0.1 per frame toward 1 or -1
                // depending on the gear texture. Lifting the finger resets it to 0.
                if(Input.GetTouch(i).phase == TouchPhase.Stationary)
                {
@@ -136,12 +140,14 @@ public class AracKontrol : MonoBehaviour {
                if(Input.GetTouch(i).phase == TouchPhase.Ended)
                {
                    motorInputManuel = 0;
+                   gazParmak = -1;
                }
 
             }
 
-            if (fren.HitTest (Input.GetTouch (i).position) )
+            if (fren.HitTest (Input.GetTouch (i).position) || Input.GetTouch (i).fingerId == frenParmak)
             {
+                frenParmak = Input.GetTouch (i).fingerId;
 
                 if(Input.GetTouch(i).phase == TouchPhase.Began)
                 {
@@ -152,6 +158,7 @@ public class AracKontrol : MonoBehaviour {
                 {
                   Wheel_FL.brakeTorque = 0;
                    Wheel_FR.brakeTorque = 0;   
+                   frenParmak = -1;
                 }
              
             }
@@ -178,8 +185,9 @@ public class AracKontrol : MonoBehaviour {
 
         }
 
-        if (korna.HitTest (Input.GetTouch (i).position) )
+        if (korna.HitTest (Input.GetTouch (i).position) || Input.GetTouch (i).fingerId == kornaParmak)
         {
+               kornaParmak = Input.GetTouch (i).fingerId;
 
                if(Input.GetTouch(i).phase == TouchPhase.Began)
                {
@@ -189,6 +197,7 @@ public class AracKontrol : MonoBehaviour {
 					if(Input.GetTouch(i).phase == TouchPhase.Ended)
 				{
 					   kornaSesSource.Stop();
+					   kornaParmak = -1;
 				}
 			
 

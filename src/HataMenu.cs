@@ -66,6 +66,7 @@ void tekrarOyna()
 
 void anaMenu()
 {
+    Time.timeScale = 1;
     Application.LoadLevel("Giris");
 }
 

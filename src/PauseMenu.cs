@@ -58,6 +58,7 @@ public class PauseMenu : MonoBehaviour {
 
     void AnaMenu()
     {
+      Time.timeScale = 1;
       Application.LoadLevel("Giris");
     }
 

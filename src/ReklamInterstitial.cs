@@ -11,6 +11,10 @@ public class ReklamInterstitial : MonoBehaviour {
 		StartCoroutine (ReklamiGoster ());
 	}
 
+	void OnDestroy () {
+		reklamObjesi.Destroy ();
+	}
+
 	IEnumerator ReklamiGoster () {
 		while (!reklamObjesi.IsLoaded ()) {
 			yield return null;

@@ -139,6 +139,9 @@ public class OyunTestleri
         Komut("click 640 240");
         Assert.Equal(1, Time.timeScale);
         Assert.Equal(2, Yuklenen("1 Bolum1"));
+        Komut("frames 2", "hit Engel", "frames 1", "click 300 320");
+        Assert.Equal("Giris", Application.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
@@ -151,6 +154,9 @@ public class OyunTestleri
         Assert.False(Bul<PauseMenu>("Araba(Clone)").enabled);
         Komut("touch 1210 650 Began", "click 640 360");
         Assert.Equal(2, Yuklenen("1 Bolum1"));
+        Komut("frames 2", "touch 1210 650 Began", "hit Engel", "frames 1", "click 640 500");
+        Assert.Equal("Giris", Application.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
@@ -214,6 +220,9 @@ public class OyunTestleri
         Komut("touch 1210 190 Began", "touch 1210 70 Stationary 2");
         Assert.Equal("vitesGeri", Bul<GUITexture>("VitesGUI").texture.name);
         Assert.Equal(600 / 4.31f * -0.2f, Tork(), 2);
+        Komut("touch 600 300 Ended", "touch 1090 70 Began", "touch 600 300 Ended");
+        Assert.Equal(0, Tork());
+        Assert.Equal(0, Bul<WheelCollider>("Wheel_FL").brakeTorque);
     }
 
     [Fact]

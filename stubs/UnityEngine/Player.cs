@@ -45,6 +45,7 @@ namespace UnityEngine
         public static void Load(int index)
         {
             level = null;
+            Phase("OnDestroy", c => c.awoken);
             objects.Clear();
             coroutines.Clear();
             sonHata = null;
@@ -144,6 +145,7 @@ namespace UnityEngine
     {
         public Vector2 position;
         public TouchPhase phase;
+        public int fingerId;
     }
 
     public static class Input
