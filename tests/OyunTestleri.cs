@@ -49,7 +49,7 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J1_MainMenuPlaysAndOpensMoreGames()
+    public void MainMenuPlaysAndOpensMoreGames()
     {
         Komut("click 900 480");
         Assert.Contains("Box 747,0 533x238 logo", GUI.drawn);
@@ -59,14 +59,14 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J2_InterstitialShowsOnceLoaded()
+    public void InterstitialShowsOnceLoaded()
     {
         Komut("frames 1");
         Assert.Contains("Interstitial ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX shows", cikti.ToString());
     }
 
     [Fact]
-    public void J3_LevelScreenShowsProgressAndChoosesOpenLevel()
+    public void LevelScreenShowsProgressAndChoosesOpenLevel()
     {
         PlayerPrefs.SetInt("Level?", 2);
         Komut("click 900 350", "frames 1");
@@ -78,14 +78,14 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J4_LoadingLoadsTheChosenLevel()
+    public void LoadingLoadsTheChosenLevel()
     {
         Komut("click 900 350", "click 560 270", "frames 1");
         Assert.Equal(1, Application.loadedLevel);
     }
 
     [Fact]
-    public void J5_LevelSpawnsTheCarAndTheCameraFollows()
+    public void LevelSpawnsTheCarAndTheCameraFollows()
     {
         Bolum(1);
         Assert.Equal(new Vector3(0, 0, -20), GameObject.Find("Araba(Clone)").transform.position);
@@ -94,7 +94,7 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J6_DrivingControls()
+    public void DrivingControls()
     {
         Bolum(1);
         Komut("touch 1090 70 Began", "touch 70 650 Began", "touch 190 650 Began", "slip 20");
@@ -114,7 +114,7 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J7_ParkingShowsWinMenuAndNextLevelRecordsProgress()
+    public void ParkingShowsWinMenuAndNextLevelRecordsProgress()
     {
         Bolum(1);
         Komut("enter 1", "enter 2", "enter 3", "exit 3", "frames 1");
@@ -128,7 +128,7 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J8_CrashStopsTimeAndRetryRestartsIt()
+    public void CrashStopsTimeAndRetryRestartsIt()
     {
         Bolum(1);
         Komut("hit Engel", "frames 1");
@@ -145,7 +145,7 @@ public class OyunTestleri
     }
 
     [Fact]
-    public void J9_PauseResumesAndRetries()
+    public void PauseResumesAndRetries()
     {
         Bolum(1);
         Komut("touch 1210 650 Began");
