@@ -12,6 +12,6 @@ public class OyuncuOlustur : MonoBehaviour {
 
 	void OyuncuOlusturV (){
 		secilenAraba = PlayerPrefs.GetInt ("Arac");
-		GameObject car =  Instantiate (araclar[secilenAraba], transform.position, transform.rotation) as GameObject;
+		Instantiate (araclar[secilenAraba], transform.position, transform.rotation);
 	}	
 }
