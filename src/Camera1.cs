@@ -17,10 +17,8 @@ public class Camera1 : MonoBehaviour {
 
 			// Closes deltaTime×Speed of the remaining gap each frame: about 8% at 60 fps with
 			// Speed 5.
-			Vector3 Lerp = Vector3.Lerp( transform.position, Kamera.transform.position, Time.deltaTime * Speed);
-			Quaternion Rerp = Quaternion.Slerp( transform.rotation, Kamera.transform.rotation, Time.deltaTime * Speed);
-			transform.position = Lerp;
-			transform.rotation = Rerp;
+			transform.position = Vector3.Lerp( transform.position, Kamera.transform.position, Time.deltaTime * Speed);
+			transform.rotation = Quaternion.Slerp( transform.rotation, Kamera.transform.rotation, Time.deltaTime * Speed);
 		}
 	}
 }
