@@ -28,9 +28,8 @@ void OnGUI()
 	Rect Ekran = new Rect(vOran, 0, vBolme, Screen.height);
 
 	GUI.BeginGroup(Ekran, string.Empty);
-    int vLogon = vBolme;
     int vLogo = vBolme / 3;
-	GUI.Box(new Rect(vLogon/2 - vLogo, 0, vLogon, vLogo+25), logo, GUIStyle.none);
+	GUI.Box(new Rect(vBolme/2 - vLogo, 0, vBolme, vLogo+25), logo, GUIStyle.none);
 
     int vButonWidth = Screen.width/12;
 	
