@@ -47,7 +47,7 @@ public class LevelTablo : MonoBehaviour {
 			GetComponent<LevelMenu>().geriButonAktif = false;
 		}
 		
-		//Ýlerleme
+		//İlerleme
 		if(anim == true){
 			if(posX1 > dusurulcekSayi){
 	            posX1 -= hiz;
